@@ -1,0 +1,11 @@
+namespace Struktur4KA19.FormsUser
+{
+    public partial class WakilKetua
+    {
+        protected global::System.Web.UI.WebControls.Label Nama;
+        protected global::System.Web.UI.WebControls.Label NPM;
+        protected global::System.Web.UI.WebControls.Label JenisKelamin;
+        protected global::System.Web.UI.WebControls.Label Jabatan;
+        protected global::System.Web.UI.WebControls.Label L_Info;
+    }
+}
