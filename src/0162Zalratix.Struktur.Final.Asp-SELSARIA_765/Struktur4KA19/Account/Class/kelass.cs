@@ -4,6 +4,6 @@ namespace Struktur4KA19.Class
 {
     public class Koneksi
     {
-        public string hubungdata = "Server=db-server.example;Database=anggota_db;Port=3306;Uid=db_user;Pwd=<password>";
+        public string hubungdata = "Server=localhost;Database=anggota_db;Port=3306;Uid=db_user;Pwd=anggota_pass";
     }
 }

@@ -1,0 +1,17 @@
+CREATE DATABASE IF NOT EXISTS anggota_db;
+CREATE USER IF NOT EXISTS 'db_user'@'localhost' IDENTIFIED BY 'anggota_pass';
+GRANT ALL PRIVILEGES ON anggota_db.* TO 'db_user'@'localhost';
+USE anggota_db;
+
+CREATE TABLE IF NOT EXISTS Login (
+    Username VARCHAR(50) NOT NULL PRIMARY KEY,
+    Password VARCHAR(100) NOT NULL,
+    Akses VARCHAR(20) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Anggota (
+    Nama VARCHAR(100) NOT NULL,
+    NPM VARCHAR(20) NOT NULL PRIMARY KEY,
+    JenisKelamin VARCHAR(20) NOT NULL,
+    Keanggotaan VARCHAR(20) NOT NULL
+);
