@@ -34,6 +34,7 @@ public class PageTests(Site site) : IClassFixture<Site>
     {
         site.Members();
         Assert.Equal(["Ani", "Budi", "Cici"], Site.Names(site.Get(page).Html));
+        Assert.Equal(0, Site.Leaked(() => site.Get(page)));
     }
 
     [Theory]
@@ -46,6 +47,7 @@ public class PageTests(Site site) : IClassFixture<Site>
         site.Members();
         var html = site.Get(page).Html;
         Assert.Equal(member, string.Join("|", new[] { "Nama", "NPM", "JenisKelamin", "Jabatan" }.Select(id => Site.Label(html, id))));
+        Assert.Equal(0, Site.Leaked(() => site.Get(page)));
     }
 
     [Fact]
@@ -64,6 +66,7 @@ public class PageTests(Site site) : IClassFixture<Site>
         site.Members();
         Assert.Equal(info, AddMember(nama, npm));
         Assert.Equal(["Ani", "Budi", "Cici"], Site.Names(site.Get("Forms/FormMhs.aspx").Html));
+        Assert.Equal(0, Site.Leaked(() => AddMember(nama, npm)));
     }
 
     string AddMember(string nama, string npm) => Site.Label(site.Post("Forms/EditData.aspx", ("Nama", nama), ("NPM", npm),

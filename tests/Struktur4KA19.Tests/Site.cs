@@ -31,12 +31,23 @@ public sealed class Site : IDisposable
     public void Members() => Sql("DELETE FROM Anggota; INSERT INTO Anggota VALUES " +
         "('Cici', '101', 'Perempuan', 'Anggota'), ('Budi', '102', 'Laki - Laki', 'Ketua Kelas'), ('Ani', '103', 'Perempuan', 'Wakil Ketua')");
 
-    static void Sql(string sql)
+    static object? Sql(string sql)
     {
         using var conn = new MySqlConnection("Server=localhost;Database=anggota_db;Port=3306;Uid=db_user;Pwd=anggota_pass");
         conn.Open();
-        new MySqlCommand(sql, conn).ExecuteNonQuery();
+        return new MySqlCommand(sql, conn).ExecuteScalar();
     }
+
+    // How many more connections to the database are open after doing it once more: none when a page closes its own.
+    public static long Leaked(Action load)
+    {
+        load();
+        var open = Connections();
+        load();
+        return Connections() - open;
+    }
+
+    static long Connections() => Convert.ToInt64(Sql("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = 'db_user'"));
 
     // The page after a GET, as (the address it ends at, its HTML).
     public (string Page, string Html) Get(string page) => Read(http.GetAsync(Url + page).Result);

@@ -47,6 +47,7 @@ namespace Struktur4KA19.Forms
             {
                 L_Info.Text = "NPM Sudah Digunakan";
                 ds.Clear();
+                sqlconn.Close();
                 return;
             }
 
@@ -62,7 +63,6 @@ namespace Struktur4KA19.Forms
                 if (sqlcmd.ExecuteNonQuery() == 1)
                 {
                     L_Info.Text = "Berhasil Menambahkan Data";
-                    sqlconn.Close();
                 }
                 else
                 {
@@ -81,6 +81,10 @@ namespace Struktur4KA19.Forms
                         L_Info.Text = "User Atau Password DB Salah";
                         break;
                 }
+            }
+            finally
+            {
+                sqlconn.Close();
             }
         }
 

@@ -37,6 +37,8 @@ namespace Struktur4KA19.Forms
                 JenisKelamin.Text = sqldr["JenisKelamin"].ToString();
                 Jabatan.Text = sqldr["Keanggotaan"].ToString();
             }
+
+            sqlconn.Close();
         }
 
         private void hubungDB()

@@ -29,6 +29,7 @@ namespace Struktur4KA19.FormsUser
             sqlda = new MySqlDataAdapter(SelectMhs, sqlconn);
             dt = new DataTable();
             sqlda.Fill(dt);
+            sqlconn.Close();
             GV_DataMhs.DataSource = dt;
             GV_DataMhs.DataBind();
             return dt;

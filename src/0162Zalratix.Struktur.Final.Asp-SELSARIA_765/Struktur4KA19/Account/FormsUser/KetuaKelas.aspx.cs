@@ -36,6 +36,8 @@ namespace Struktur4KA19.FormsUser
                 JenisKelamin.Text = sqldr["JenisKelamin"].ToString();
                 Jabatan.Text = sqldr["Keanggotaan"].ToString();
             }
+
+            sqlconn.Close();
         }
 
         private void hubungDB()
