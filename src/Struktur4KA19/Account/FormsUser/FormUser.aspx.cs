@@ -44,7 +44,7 @@ namespace Struktur4KA19.FormsUser
             {
                 if (sqldr.IsDBNull(t_default))
                 {
-                    t_mahasiswa = Convert.ToInt32(t_default);
+                    t_mahasiswa = t_default;
                 }
                 else
                 {
@@ -72,7 +72,7 @@ namespace Struktur4KA19.FormsUser
             {
                 if (sqldr.IsDBNull(t_default))
                 {
-                    t_mahasiswi = Convert.ToInt32(t_default);
+                    t_mahasiswi = t_default;
                 }
                 else
                 {
